@@ -41,8 +41,9 @@ namespace CodeByHeart
                 logger.Error(Utilities.GetExceptionInfo(e.ExceptionObject as Exception).ToString());
             }
             // A terminating exception ends the process, so the application is restarted rather
-            // than left closed.
-            if (e.IsTerminating)
+            // than left closed, but only once its box was open: one thrown before that recurs on
+            // every start.
+            if (e.IsTerminating && Application.OpenForms.Count > 0)
             {
                 Application.Restart();
             }

@@ -82,6 +82,27 @@ public class ProgramTests
     }
 
     [Fact]
+    public void AStartThatFailsBeforeTheBoxOpensIsLoggedOnceAndNotRestarted()
+    {
+        // A copy of the program whose config is cut short, so that every start fails.
+        string dir = NewDirectory();
+        foreach (string file in new[] { "CodeByHeart.exe", "NLog.dll", "NLog.config" })
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(dir, file));
+        }
+        string config = Path.Combine(dir, "CodeByHeart.exe.config");
+        File.WriteAllText(config, "<configuration><userSettings");
+        Process.Start("mono", Path.Combine(dir, "CodeByHeart.exe")).WaitForExit();
+        Thread.Sleep(3000);
+        // Lets a copy that was started again come up, so that it can be ended.
+        File.Delete(config);
+        Thread.Sleep(2000);
+        Process.Start("pkill", "-f " + dir).WaitForExit();
+        string log = File.ReadAllText(Path.Combine(dir, "CodeByHeart.log"));
+        Assert.Single(log.Split('\n'), entry => entry.Contains("|ERROR|"));
+    }
+
+    [Fact]
     public void ExceptionInfoHoldsEveryInnerException()
     {
         string info = Utilities.GetExceptionInfo(new Exception("outer", new InvalidOperationException("inner"))).ToString();
