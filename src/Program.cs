@@ -20,8 +20,7 @@ namespace CodeByHeart
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
-            MainApplicationContext cntxt=new MainApplicationContext() ;
-            Application.Run(cntxt);
+            Application.Run(new MainApplicationContext());
         }
 
         static void Application_ThreadExit(object sender, EventArgs e)
